@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// This component has no body.
+/// </summary>
+public class LevelsWordSearch : MonoBehaviour {
+}
