@@ -19,12 +19,14 @@ public class HintButton : MonoBehaviour {
 	}
     
     /// <summary>
-    /// Has an empty body; input is gated only by takingInput, which always stays true.
+    /// Hints are taken while the doors are open, and not once they start closing.
     /// </summary>
     public void SetEnabled() {
+		takingInput = true;
     }
 
 	public void SetDisabled(){
+		takingInput = false;
 	}
 
 	void OnEnable(){

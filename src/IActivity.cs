@@ -1,6 +1,14 @@
 using UnityEngine;
 
 /// <summary>
+/// One activity of a level, played in its own scene.
+/// </summary>
+public interface IActivity {
+	string SceneName();
+	void LoadLevel();
+}
+
+/// <summary>
 /// Each activity maps to a scene name; SceneName and LoadLevel must name the same scene.
 /// </summary>
 public class SpellingActivity : IActivity {

@@ -1,6 +1,16 @@
 using UnityEngine;
 
 /// <summary>
+/// A level: its activities in play order, each of which names the scene that plays it.
+/// </summary>
+public interface ILevel {
+	IActivity GetActivity(int subActivityNum);
+	int NumActivities();
+	WordScript[] GetWords(int subActivityNum);
+	string SceneName(int subActivityNum);
+}
+
+/// <summary>
 /// Array index is play order, set by the index each activity is stored at, not the order it is
 /// built in: wheel, spell, wheel, spell, memory, search, bingo, memory.
 /// </summary>

@@ -1,4 +1,4 @@
-using DynamicText;
+using UnityEngine;
 
 /// <summary>
 /// Intermediate level eight: eleven activities in the shared play order, using this level's word

@@ -1,4 +1,4 @@
-using DynamicText;
+using UnityEngine;
 
 /// <summary>
 /// Intermediate level five: eleven activities built once in the constructor and served by index in

@@ -1,4 +1,4 @@
-using DynamicText;
+using UnityEngine;
 
 /// <summary>
 /// Intermediate level nine: last of these intermediate levels, with the same eleven-slot layout.

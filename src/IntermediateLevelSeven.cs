@@ -1,4 +1,4 @@
-using DynamicText;
+using UnityEngine;
 
 /// <summary>
 /// Intermediate level seven: eleven activities in the shared intermediate play order.

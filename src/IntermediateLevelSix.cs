@@ -1,4 +1,4 @@
-using DynamicText;
+using UnityEngine;
 
 /// <summary>
 /// Intermediate level six: same eleven-slot layout and play order as the other intermediate levels,

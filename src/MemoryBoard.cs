@@ -45,14 +45,12 @@ public class MemoryBoard {
 	}
 
 	private void CalculateGrid() {
-		Vector2 nextPos = new Vector2 (topLeft.x, topLeft.y);
 		positions = new Vector2 [rows][];
 
 		for (int i = 0; i < rows; i++) {
 			positions [i] = new Vector2[columns];
 			for (int j = 0; j < columns; j++) {
-				positions [i] [j] = new Vector2 (nextPos.x, nextPos.y);
-				nextPos.y += cellHeight * j;
+				positions [i] [j] = new Vector2 (topLeft.x + cellWidth * i, topLeft.y - cellHeight * j);
 			}
 		}
 	}
