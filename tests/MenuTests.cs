@@ -111,6 +111,8 @@ public class MenuTests : GameTest {
 		Host.Run(1f);
 		Host.Tap(new Vector2(512, 384));
 		Host.Run(1f);
+		Assert.Equal(1, done);
+		Host.Run(10f);
 		FreeOnlyPopup.OnDone -= count;
 		Assert.Equal(1, done);
 	}
