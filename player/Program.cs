@@ -111,7 +111,7 @@ public class Program {
 		popupCollider.enabled = false;
 	}
 
-	private static GameObject MainCamera() {
+	public static GameObject MainCamera() {
 		GameObject camera = new GameObject("Main Camera");
 		camera.tag = "MainCamera";
 		camera.transform.position = new Vector3(0, 0, -10);
@@ -133,7 +133,7 @@ public class Program {
 		return Place(name, parent, position).AddComponent<SpriteRenderer>();
 	}
 
-	private static DynamicText Text(string name, GameObject parent) {
+	public static DynamicText Text(string name, GameObject parent) {
 		GameObject go = Place(name, parent, new Vector3());
 		go.AddComponent<Renderer>();
 		return go.AddComponent<DynamicText>();

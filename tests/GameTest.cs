@@ -59,12 +59,7 @@ public abstract class GameTest : IDisposable {
 	}
 
 	protected static GameObject MainCamera() {
-		GameObject camera = new GameObject("Main Camera");
-		camera.tag = "MainCamera";
-		camera.transform.position = new Vector3(0, 0, -10);
-		camera.AddComponent<Camera>();
-		camera.AddComponent<Skybox>();
-		return camera;
+		return Program.MainCamera();
 	}
 
 	protected static Doors AddDoors() {
@@ -81,9 +76,7 @@ public abstract class GameTest : IDisposable {
 	}
 
 	protected static DynamicText Text(string name) {
-		GameObject go = new GameObject(name);
-		go.AddComponent<Renderer>();
-		return go.AddComponent<DynamicText>();
+		return Program.Text(name, null);
 	}
 
 	protected static GameObject WithText(string text) {
