@@ -33,7 +33,7 @@ namespace UnityEngine {
 			get { return active; }
 		}
 
-		public bool activeInHierarchy {
+		internal bool activeInHierarchy {
 			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
