@@ -133,7 +133,7 @@ namespace UnityEngine {
 			if (target != null && target.activeInHierarchy) {
 				foreach (Component c in target.components.ToArray()) {
 					MonoBehaviour script = c as MonoBehaviour;
-					if (script != null && !script.destroyed) {
+					if (script != null) {
 						script.Send(message);
 					}
 				}
@@ -188,7 +188,9 @@ namespace UnityEngine {
 			scenes[name]();
 			building = false;
 			foreach (GameObject go in objects.ToArray()) {
-				go.Wake();
+				if (go.transform.parent == null) {
+					go.Wake();
+				}
 			}
 			System.Console.WriteLine("Scene '" + name + "' loaded");
 			if (!first) {

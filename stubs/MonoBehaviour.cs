@@ -68,19 +68,35 @@ namespace UnityEngine {
 			}
 		}
 
+		// Each type's handler of a message is looked up once, as the engine does.
+		private static Dictionary<(System.Type, string, int), MethodInfo> handlers = new Dictionary<(System.Type, string, int), MethodInfo>();
+
 		internal void Send(string message, params object[] args) {
+			(System.Type, string, int) key = (GetType(), message, args.Length);
+			MethodInfo handler;
+			if (!handlers.TryGetValue(key, out handler)) {
+				handler = Find(message, args.Length);
+				handlers[key] = handler;
+			}
+			if (handler == null) {
+				return;
+			}
+			try {
+				handler.Invoke(this, args);
+			} catch (TargetInvocationException e) {
+				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+			}
+		}
+
+		private MethodInfo Find(string message, int argCount) {
 			for (System.Type t = GetType(); t != typeof(MonoBehaviour); t = t.BaseType) {
 				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-					if (m.Name == message && m.GetParameters().Length == args.Length) {
-						try {
-							m.Invoke(this, args);
-						} catch (TargetInvocationException e) {
-							ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-						}
-						return;
+					if (m.Name == message && m.GetParameters().Length == argCount) {
+						return m;
 					}
 				}
 			}
+			return null;
 		}
 
 		internal override Component Copy() {
