@@ -96,10 +96,11 @@ public class FreeOnlyPopup : MonoBehaviour {
     			yield return null;
     		}
     		
-    		// Forces the background alpha to exactly 0, since the loop stops before elapsed
-    		// reaches the full duration.
+    		// Forces the background and text alpha to exactly 0, since the loop stops before
+    		// elapsed reaches the full duration.
     		matColor.a = 0;
             objRenderer.material.color = matColor;
+            infoText.color.a = 0;
             if(OnDone != null) {
                 OnDone();
             }
@@ -140,6 +141,8 @@ public class FreeOnlyPopup : MonoBehaviour {
 	}
     
     void OnMouseDown() {
+        // A touch cancels the pending 10 second timer, so it can't fade out a later showing.
+        StopAllCoroutines();
         StartCoroutine(FadeOut());
     }
     

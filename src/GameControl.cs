@@ -293,13 +293,17 @@ public class GameControl : MonoBehaviour {
         // File.Create truncates, so a failure while writing leaves a partial file that Load will
         // reject or reset.
         FileStream file = File.Create (gameDataPath);
-        GameData controlData = new GameData();
-        controlData.LevelsProgress = levelsProgress;
-        controlData.SubLevelProgress = subLevelProgress;
-        // Layout: marker, the levels array, the sub-array count (or -1 for none), then each
-        // sub-array. Each array is written as its length (-1 for null) followed by its ints.
-        WriteGameData(new BinaryWriter(file), controlData);
-        file.Close();
+        // The file is closed even when a write throws, so its handle doesn't block later saves.
+        try {
+            GameData controlData = new GameData();
+            controlData.LevelsProgress = levelsProgress;
+            controlData.SubLevelProgress = subLevelProgress;
+            // Layout: marker, the levels array, the sub-array count (or -1 for none), then each
+            // sub-array. Each array is written as its length (-1 for null) followed by its ints.
+            WriteGameData(new BinaryWriter(file), controlData);
+        } finally {
+            file.Close();
+        }
     }
     
     public void EnableAllLevels() {

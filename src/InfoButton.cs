@@ -39,6 +39,10 @@ public class InfoButton : MonoBehaviour
 			elapsed+= Time.deltaTime;
 			yield return null;
 		}
+		// The loop stops before t reaches 1, so full transparency is set explicitly.
+		matColor.a = 0;
+		sr.material.color = matColor;
+		text.color.a = 0;
 		// Taps are blocked only after the fade has finished.
 		GetComponent<BoxCollider2D>().enabled = false;
 		StopAllCoroutines();

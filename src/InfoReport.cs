@@ -91,6 +91,7 @@ public class InfoReport : MonoBehaviour {
 			// here.
 			matColor.a = 0.0f;
 			sr.material.color = matColor;
+			infoText.color.a = 0.0f;
 			if(OnDone != null)
 			{
 				OnDone();
@@ -132,6 +133,8 @@ public class InfoReport : MonoBehaviour {
 	
 	void OnMouseDown()
 	{
+		// A tap cancels the pending 15 s timer, so it can't fade out a later showing.
+		StopAllCoroutines();
 		StartCoroutine(FadeOut());
 	}
 	private void OnEnable ()

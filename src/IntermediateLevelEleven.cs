@@ -104,7 +104,7 @@ public class IntermediateLevelEleven : ILevel
 
         MemoryActivity h = new MemoryActivity();
         h.WordList = new SightWords.Words[] { SightWords.Words.world, SightWords.Words.high, SightWords.Words.every,
-                                               SightWords.Words.near, SightWords.Words.add, SightWords.Words.high};
+                                               SightWords.Words.near, SightWords.Words.add, SightWords.Words.should};
 
         BingoActivity i = new BingoActivity();
         // Arguments 11 and 16: the first equals this level's number, and 16 is shared by all five

@@ -113,8 +113,8 @@ public class IntermediateLevelFifteen : ILevel {
 		wordwheelTwo.WordList = new SightWords.Words[] {SightWords.Words.life, SightWords.Words.always, SightWords.Words.those, SightWords.Words.both, SightWords.Words.paper};
 		
 		MemoryActivity memoryOne = new MemoryActivity(); /* next */
-		// This list holds six entries with next appearing twice.
-		memoryOne.WordList = new SightWords.Words[] {SightWords.Words.next, SightWords.Words.hard, SightWords.Words.open, SightWords.Words.example, SightWords.Words.beginning, SightWords.Words.next};
+		// Five level words plus "might" from level fourteen.
+		memoryOne.WordList = new SightWords.Words[] {SightWords.Words.next, SightWords.Words.hard, SightWords.Words.open, SightWords.Words.example, SightWords.Words.beginning, SightWords.Words.might};
 		
 		MemoryActivity memoryTwo = new MemoryActivity();
 		memoryTwo.WordList = new SightWords.Words[] {SightWords.Words.life, SightWords.Words.always, SightWords.Words.those, SightWords.Words.both, SightWords.Words.paper, SightWords.Words.open};

@@ -41,7 +41,7 @@ public class IntermediateLevelFive : ILevel
 				new Problem(string.Empty, new string[]{ "where", "help", "through", "much", "before", "good" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "help", "where", "through", "much", "before", "think" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "through", "where", "help", "much", "before", "great" }, string.Empty),
-				new Problem(string.Empty, new string[]{ "much", "most", "where", "much", "through", "before" }, string.Empty),
+				new Problem(string.Empty, new string[]{ "much", "most", "where", "help", "through", "before" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "before", "where", "help", "through", "much", "other" }, string.Empty),
 			});
 		

@@ -33,7 +33,7 @@ public class IntermediateLevelFour : ILevel {
 		ta2.Problems.AddData(
 			new Problem[]{
 				new Problem(string.Empty, new string[]{"most", "thing", "our", "name", "good", "sound"}, string.Empty),
-				new Problem(string.Empty, new string[]{"thing", "most", "our", "name", "good", "yeats"}, string.Empty),
+				new Problem(string.Empty, new string[]{"thing", "most", "our", "name", "good", "years"}, string.Empty),
 				new Problem(string.Empty, new string[]{"our", "most", "thing", "name", "good", "day"}, string.Empty),
 				new Problem(string.Empty, new string[]{"name", "most", "thing", "our", "good", "live"}, string.Empty),
 				new Problem(string.Empty, new string[]{"good", "most", "thing", "our", "name", "other"}, string.Empty)

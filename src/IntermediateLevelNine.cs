@@ -27,7 +27,7 @@ public class IntermediateLevelNine : ILevel
 				new Problem(string.Empty, new string[]{ "different", "land", "home", "move", "try", "large" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "home", "land", "different", "try", "move", "need" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "move", "land", "different", "home", "try", "been" }, string.Empty),
-				new Problem(string.Empty, new string[]{ "try", "land", "different", "home", "move", "over " }, string.Empty),
+				new Problem(string.Empty, new string[]{ "try", "land", "different", "home", "move", "over" }, string.Empty),
 			});
 		
 		TruckActivity activity1 = new TruckActivity();

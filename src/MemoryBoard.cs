@@ -41,7 +41,7 @@ public class MemoryBoard {
 	/// First index selects the row array; indices outside the grid throw IndexOutOfRangeException.
 	/// </summary>
 	public Rect GetRect(int x, int y) {
-		return new Rect{center = positions[x][y], width = cellWidth, height = cellHeight};
+		return new Rect{width = cellWidth, height = cellHeight, center = positions[x][y]};
 	}
 
 	private void CalculateGrid() {

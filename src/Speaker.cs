@@ -17,7 +17,7 @@ public class Speaker : MonoBehaviour {
 		case Position.topLeft:
 			// Viewport coordinates run 0 to 1; z of 10 places the button 10 units in front of the
 			// camera.
-			transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.85f, 0.9f, 10));
+			transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.05f, 0.9f, 10));
 			break;
 		case Position.bottomRight:
 			transform.position = Camera.main.ViewportToWorldPoint(new Vector3(0.95f, 0.07f, 10));

@@ -80,6 +80,7 @@ public class ActivityTests : GameTest {
 				Vector2 cell = board.GetPosition(i, j);
 				Assert.Equal(250 + 300 * i, cell.x, 2);
 				Assert.Equal(433.33f - 133.33f * j, cell.y, 1);
+				Assert.Equal(cell.ToString(), board.GetRect(i, j).center.ToString());
 			}
 		}
 	}

@@ -33,8 +33,18 @@ public class ButtonTests : GameTest {
 		Assert.Equal(1, done);
 		Assert.Equal(0, report.reportBG.material.color.a);
 		Host.Run(16f);
-		InfoReport.OnDone -= count;
 		Assert.Equal(1, done);
+
+		// A panel closed by a tap and shown again stays its full 15 s.
+		report.ShowInfoReport();
+		Host.Run(1f);
+		Tap(report.gameObject);
+		Host.Run(1f);
+		report.ShowInfoReport();
+		Host.Run(14.5f);
+		InfoReport.OnDone -= count;
+		Assert.Equal(2, done);
+		Assert.Equal(1, report.infoText.color.a);
 	}
 
 	[Fact]
@@ -108,6 +118,7 @@ public class ButtonTests : GameTest {
 		Assert.Equal(1, hints);
 		Assert.Equal(1, plays);
 		Assert.Equal(1, sounds);
+		Assert.Equal(Camera.main.ViewportToWorldPoint(new Vector3(0.05f, 0.9f, 10)), speaker.transform.position);
 	}
 
 	[Fact]

@@ -32,6 +32,9 @@ public class LevelTests : GameTest {
 			Assert.IsType<TruckActivity>(level.GetActivity(2));
 			Assert.IsType<TruckActivity>(level.GetActivity(7));
 			Assert.Equal(16, ((BingoActivity)level.GetActivity(8)).WordList.Length);
+			foreach (MemoryActivity memory in Enumerable.Range(0, 11).Select(level.GetActivity).OfType<MemoryActivity>()) {
+				Assert.Equal(6, memory.WordList.Distinct().Count());
+			}
 		}
 	}
 
