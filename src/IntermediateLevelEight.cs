@@ -22,11 +22,11 @@ public class IntermediateLevelEight : ILevel
 	/// </summary>
 	private void InitializeActivityDataLevelEight()
 	{
-		TruckActivity activity0 = new TruckActivity();
-		activity0.Problems = new ProblemSet();
+		TruckActivity truck = new TruckActivity();
+		truck.Problems = new ProblemSet();
 		// Rows each lead with one first-set word and end with one outside word such as "over" or
 		// "first".
-		activity0.Problems.AddData(new Problem[]{
+		truck.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "large", "must", "even", "such", "turn", "over" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "must", "large", "even", "such", "turn", "their" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "even", "must", "large", "such", "turn", "long" }, string.Empty),
@@ -34,11 +34,11 @@ public class IntermediateLevelEight : ILevel
 				new Problem(string.Empty, new string[]{ "turn", "such", "large", "must", "even", "much" }, string.Empty),
 			});
 		
-		TruckActivity activity1 = new TruckActivity();
-		activity1.Problems = new ProblemSet();
+		TruckActivity truck2 = new TruckActivity();
+		truck2.Problems = new ProblemSet();
 		// Each row leads with a second-set word and closes with an outside word; "must" and "such"
 		// come from the first set.
-		activity1.Problems.AddData(new Problem[]{
+		truck2.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "here", "why", "asked", "men", "need", "been" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "why", "here", "asked", "men", "need", "must" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "asked", "here", "why", "men", "need", "other" }, string.Empty),
@@ -49,10 +49,10 @@ public class IntermediateLevelEight : ILevel
 
 		#region WordSearch - Level1
 		
-		WordSearchActivity activity6 = new WordSearchActivity();
+		WordSearchActivity wordSearch = new WordSearchActivity();
 
 		// "FIRST" is the extra word; the rest are the five first-set words in upper case.
-		WordGrid.SearchWord[] searchWords6 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("LARGE", false),
 			new WordGrid.SearchWord("MUST", false),
 			new WordGrid.SearchWord("EVEN", false),
@@ -63,7 +63,7 @@ public class IntermediateLevelEight : ILevel
 		
 		// Ten by ten letter grid; every listed word must be spelled within it for the search to be
 		// completable.
-		string[,] characters6 = new string[,]{
+		string[,] characters = new string[,]{
 			{ "M", "U", "S", "T", "A", "T", "N", "I", "U", "K"},
 			{ "Q", "Z", "Y", "H", "A", "T", "V", "S", "P", "L"},
 			{ "V", "U", "Z", "M", "N", "L", "A", "R", "G", "E"},
@@ -76,16 +76,16 @@ public class IntermediateLevelEight : ILevel
 			{ "A", "L", "H", "Z", "O", "T", "U", "R", "N", "G"},
 		};
 		
-		activity6.Grid = new WordGrid(searchWords6, characters6, "underwater");
+		wordSearch.Grid = new WordGrid(searchWords, characters, "underwater");
 		
 		#endregion
 		
 		#region WordSearch - Level2
 		
-		WordSearchActivity activity8 = new WordSearchActivity();
+		WordSearchActivity wordSearch2 = new WordSearchActivity();
 		
 		// "BEFORE" is the extra word for the second search.
-		WordGrid.SearchWord[] searchWords8 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords2 = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("HERE", false),
 			new WordGrid.SearchWord("WHY", false),
 			new WordGrid.SearchWord("ASKED", false),
@@ -94,7 +94,7 @@ public class IntermediateLevelEight : ILevel
 			new WordGrid.SearchWord("BEFORE", false),
 		};
 		
-		string[,] characters8 = new string[,]{
+		string[,] characters2 = new string[,]{
 			{ "S", "A", "X", "T", "D", "N", "N", "A", "P", "A"},
 			{ "P", "M", "H", "N", "Y", "U", "C", "E", "M", "G"},
 			{ "H", "E", "R", "E", "Q", "V", "O", "W", "E", "V"},
@@ -107,35 +107,35 @@ public class IntermediateLevelEight : ILevel
 			{ "E", "S", "E", "Q", "M", "K", "D", "W", "N", "U"},
 		};
 		
-		activity8.Grid = new WordGrid(searchWords8, characters8, "underwater");
+		wordSearch2.Grid = new WordGrid(searchWords2, characters2, "underwater");
 		
 		#endregion
 		
-		WordWheelActivity activity2 = new WordWheelActivity();
-		activity2.WordList = new SightWords.Words[]{
+		WordWheelActivity wordWheel = new WordWheelActivity();
+		wordWheel.WordList = new SightWords.Words[]{
 				SightWords.Words.large,		SightWords.Words.must,
 				SightWords.Words.even,		SightWords.Words.such, 
 				SightWords.Words.turn
 		};
 		
-		WordWheelActivity activity9 = new WordWheelActivity();
-		activity9.WordList = new SightWords.Words[]{
+		WordWheelActivity wordWheel2 = new WordWheelActivity();
+		wordWheel2.WordList = new SightWords.Words[]{
 				SightWords.Words.here,	 SightWords.Words.why,
 				SightWords.Words.asked,  SightWords.Words.men,   
 				SightWords.Words.need
 		};
 		
-		MemoryActivity activity3 = new MemoryActivity();
+		MemoryActivity memory = new MemoryActivity();
 		// Five level words plus "before" make six entries.
-		activity3.WordList = new SightWords.Words[]{
+		memory.WordList = new SightWords.Words[]{
 			SightWords.Words.large,		SightWords.Words.must,
 			SightWords.Words.even,		SightWords.Words.such, 
 			SightWords.Words.turn,		SightWords.Words.before
 		};
 		
-		MemoryActivity activity10 = new MemoryActivity();
+		MemoryActivity memory2 = new MemoryActivity();
 		// Second-set words plus "even" from this level's first set.
-		activity10.WordList = new SightWords.Words[]{
+		memory2.WordList = new SightWords.Words[]{
 				SightWords.Words.here,
 				SightWords.Words.why,
 				SightWords.Words.asked,  
@@ -146,38 +146,38 @@ public class IntermediateLevelEight : ILevel
 		
 		#region BINGOACTIVITY
 		
-		BingoActivity activity7 = new BingoActivity();
+		BingoActivity bingo = new BingoActivity();
 		// Sixteen words from the list for level 8, shuffled at construction.
-		activity7.WordList = SightWords.MixUp(SightWords.GetList(8, 16));
+		bingo.WordList = SightWords.MixUp(SightWords.GetList(8, 16));
 		
 		#endregion
 		
-		SpellingActivity activity1Spell = new SpellingActivity();
-		activity1Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell = new SpellingActivity();
+		spell.WordList = new SightWords.Words[]{
 			SightWords.Words.large,		SightWords.Words.must,
 			SightWords.Words.even,		SightWords.Words.such, 
 			SightWords.Words.turn,
 		};
 		
-		SpellingActivity activity2Spell = new SpellingActivity();
-		activity2Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell2 = new SpellingActivity();
+		spell2.WordList = new SightWords.Words[]{
 				SightWords.Words.here,	 SightWords.Words.why,
 				SightWords.Words.asked,  SightWords.Words.men, 
 				SightWords.Words.need,
 		};
 		
 		// Slot order is the play order; slot 8 is bingo.
-		activities[0] = activity2;
-		activities[1] = activity1Spell;
-		activities[2] = activity0;
-		activities[3] = activity3;
-		activities[4] = activity6;
-		activities[5] = activity9;
-		activities[6] = activity2Spell;
-		activities[7] = activity1;
-		activities[8] = activity7;
-		activities[9] = activity8;
-		activities[10] = activity10;
+		activities[0] = wordWheel;
+		activities[1] = spell;
+		activities[2] = truck;
+		activities[3] = memory;
+		activities[4] = wordSearch;
+		activities[5] = wordWheel2;
+		activities[6] = spell2;
+		activities[7] = truck2;
+		activities[8] = bingo;
+		activities[9] = wordSearch2;
+		activities[10] = memory2;
 	}
 	#endregion
 	

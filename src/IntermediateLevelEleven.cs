@@ -22,16 +22,16 @@ public class IntermediateLevelEleven : ILevel
 
 
     /// <summary>
-    /// Group one (found, study, still, learn, should) drives e, j, a, g and c. Group two (world,
-    /// high, every, near, add) drives f, k, b, d and h.
+    /// Group one (found, study, still, learn, should) drives the first activities. Group two (world,
+    /// high, every, near, add) drives the second ones.
     /// </summary>
     private void InitializeActivityDataLevelEleven()
     {
-        TruckActivity a = new TruckActivity();
-        a.Problems = new ProblemSet();
+        TruckActivity truck = new TruckActivity();
+        truck.Problems = new ProblemSet();
         // Every row holds the five group words, with a different one leading each time. The sixth
         // entry is a word from another set.
-        a.Problems.AddData(new Problem[] {
+        truck.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"found", "study", "still", "learn", "should", "point"}, string.Empty),
             new Problem(string.Empty, new string[] {"study", "still", "found", "learn", "should", "page"}, string.Empty),
             new Problem(string.Empty, new string[] {"still", "learn", "should", "found", "study", "answer"}, string.Empty),
@@ -39,9 +39,9 @@ public class IntermediateLevelEleven : ILevel
             new Problem(string.Empty, new string[] {"should", "found", "study", "still", "learn", "mother"}, string.Empty)
         });
 
-        TruckActivity b = new TruckActivity();
-        b.Problems = new ProblemSet();
-        b.Problems.AddData(new Problem[] {
+        TruckActivity truck2 = new TruckActivity();
+        truck2.Problems = new ProblemSet();
+        truck2.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"world", "high", "every", "near", "add", "found"}, string.Empty),
             new Problem(string.Empty, new string[] {"high", "world", "every", "near", "add", "should"}, string.Empty),
             new Problem(string.Empty, new string[] {"every", "world", "high", "near", "add", "learn"}, string.Empty),
@@ -49,10 +49,10 @@ public class IntermediateLevelEleven : ILevel
             new Problem(string.Empty, new string[] {"add", "world", "high", "every", "near", "found"}, string.Empty)
         });
 
-        WordSearchActivity c = new WordSearchActivity();
+        WordSearchActivity wordSearch = new WordSearchActivity();
         // The search words are uppercase so they match the one-letter uppercase cells of the 10 by
         // 10 grid.
-        c.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        wordSearch.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("FOUND", false),
                 new WordGrid.SearchWord("STUDY", false),
                 new WordGrid.SearchWord("STILL", false),
@@ -71,8 +71,8 @@ public class IntermediateLevelEleven : ILevel
                             { "N", "B", "M", "V", "I", "L", "E", "A", "R", "N" },
                             { "H", "D", "D", "J", "Y", "X", "H", "Q", "H", "G" }}, "underwater");
 
-        WordSearchActivity d = new WordSearchActivity();
-        d.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        WordSearchActivity wordSearch2 = new WordSearchActivity();
+        wordSearch2.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("WORLD", false),
                 new WordGrid.SearchWord("HIGH", false),
                 new WordGrid.SearchWord("EVERY", false),
@@ -90,48 +90,48 @@ public class IntermediateLevelEleven : ILevel
                             { "N", "D", "D", "J", "Q", "H", "I", "G", "H", "H" },
                             { "O", "F", "E", "S", "F", "J", "F", "N", "Z", "K" }}, "underwater");
 
-        WordWheelActivity e = new WordWheelActivity();
-        e.WordList = new SightWords.Words[] { SightWords.Words.found, SightWords.Words.study, SightWords.Words.still, 
+        WordWheelActivity wordWheel = new WordWheelActivity();
+        wordWheel.WordList = new SightWords.Words[] { SightWords.Words.found, SightWords.Words.study, SightWords.Words.still, 
                                                 SightWords.Words.learn, SightWords.Words.should};
 
-        WordWheelActivity f = new WordWheelActivity();
-        f.WordList = new SightWords.Words[] { SightWords.Words.world, SightWords.Words.high, SightWords.Words.every,
+        WordWheelActivity wordWheel2 = new WordWheelActivity();
+        wordWheel2.WordList = new SightWords.Words[] { SightWords.Words.world, SightWords.Words.high, SightWords.Words.every,
                                                SightWords.Words.near, SightWords.Words.add};
 
-        MemoryActivity g = new MemoryActivity();
-        g.WordList = new SightWords.Words[] { SightWords.Words.found, SightWords.Words.study, SightWords.Words.still, 
+        MemoryActivity memory = new MemoryActivity();
+        memory.WordList = new SightWords.Words[] { SightWords.Words.found, SightWords.Words.study, SightWords.Words.still, 
                                                 SightWords.Words.learn, SightWords.Words.should, SightWords.Words.house};
 
-        MemoryActivity h = new MemoryActivity();
-        h.WordList = new SightWords.Words[] { SightWords.Words.world, SightWords.Words.high, SightWords.Words.every,
+        MemoryActivity memory2 = new MemoryActivity();
+        memory2.WordList = new SightWords.Words[] { SightWords.Words.world, SightWords.Words.high, SightWords.Words.every,
                                                SightWords.Words.near, SightWords.Words.add, SightWords.Words.should};
 
-        BingoActivity i = new BingoActivity();
+        BingoActivity bingo = new BingoActivity();
         // Arguments 11 and 16: the first equals this level's number, and 16 is shared by all five
         // levels. MixUp shuffles the list, so a new level object may give a different bingo order.
-        i.WordList = SightWords.MixUp(SightWords.GetList(11, 16));
+        bingo.WordList = SightWords.MixUp(SightWords.GetList(11, 16));
 
-        SpellingActivity j = new SpellingActivity();
-        j.WordList = new SightWords.Words[] { SightWords.Words.found, SightWords.Words.study, SightWords.Words.still, 
+        SpellingActivity spell = new SpellingActivity();
+        spell.WordList = new SightWords.Words[] { SightWords.Words.found, SightWords.Words.study, SightWords.Words.still, 
                                                 SightWords.Words.learn, SightWords.Words.should };
 
-        SpellingActivity k = new SpellingActivity();
-        k.WordList = new SightWords.Words[] { SightWords.Words.world, SightWords.Words.high, SightWords.Words.every,
+        SpellingActivity spell2 = new SpellingActivity();
+        spell2.WordList = new SightWords.Words[] { SightWords.Words.world, SightWords.Words.high, SightWords.Words.every,
                                                SightWords.Words.near, SightWords.Words.add};
 
         // Slots 0 to 4 give group one as wheel, spelling, truck, memory and search. Slots 5 to 10
         // give group two as wheel, spelling, truck, bingo, search and memory.
-        activities[0] = e;
-        activities[1] = j;
-        activities[2] = a;
-        activities[3] = g;
-        activities[4] = c;
-        activities[5] = f;
-        activities[6] = k;
-        activities[7] = b;
-        activities[8] = i;
-        activities[9] = d;
-        activities[10] = h;
+        activities[0] = wordWheel;
+        activities[1] = spell;
+        activities[2] = truck;
+        activities[3] = memory;
+        activities[4] = wordSearch;
+        activities[5] = wordWheel2;
+        activities[6] = spell2;
+        activities[7] = truck2;
+        activities[8] = bingo;
+        activities[9] = wordSearch2;
+        activities[10] = memory2;
     }
 
 

@@ -84,8 +84,8 @@ public class IntermediateLevelFifteen : ILevel {
 			{"B", "E", "G", "I", "N", "N", "I", "N", "G", "L"},
 			{"I", "H", "U", "M", "E", "M", "N", "A", "I", "E"}}, "underwater");
 		
-		WordSearchActivity wordsearchThree = new WordSearchActivity();
-		wordsearchThree.Grid = new WordGrid(new WordGrid.SearchWord[] {
+		WordSearchActivity wordsearchTwo = new WordSearchActivity();
+		wordsearchTwo.Grid = new WordGrid(new WordGrid.SearchWord[] {
 			new WordGrid.SearchWord("LIFE", false),
 			new WordGrid.SearchWord("ALWAYS", false),
 			new WordGrid.SearchWord("THOSE", false),
@@ -112,7 +112,7 @@ public class IntermediateLevelFifteen : ILevel {
 		WordWheelActivity wordwheelTwo = new WordWheelActivity();
 		wordwheelTwo.WordList = new SightWords.Words[] {SightWords.Words.life, SightWords.Words.always, SightWords.Words.those, SightWords.Words.both, SightWords.Words.paper};
 		
-		MemoryActivity memoryOne = new MemoryActivity(); /* next */
+		MemoryActivity memoryOne = new MemoryActivity();
 		// Five level words plus "might" from level fourteen.
 		memoryOne.WordList = new SightWords.Words[] {SightWords.Words.next, SightWords.Words.hard, SightWords.Words.open, SightWords.Words.example, SightWords.Words.beginning, SightWords.Words.might};
 		
@@ -141,7 +141,7 @@ public class IntermediateLevelFifteen : ILevel {
 		activities[6] = spellingTwo;
 		activities[7] = truckActivityTwo;
 		activities[8] = bingoOne;
-		activities[9] = wordsearchThree;
+		activities[9] = wordsearchTwo;
 		activities[10] = memoryTwo;
 	}
 	

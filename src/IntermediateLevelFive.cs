@@ -18,16 +18,16 @@ public class IntermediateLevelFive : ILevel
 	
 	#region Initialization
 	/// <summary>
-	/// Builds every activity first, then places them into slots; the variable names do not match
-	/// slot positions, so the play order is only the assignment block at the end.
+	/// Builds every activity first, then places them into slots; the play order is only the
+	/// assignment block at the end.
 	/// </summary>
 	private void InitializeActivityDataLevelFive()
 	{
-		TruckActivity activity0 = new TruckActivity();
-		activity0.Problems = new ProblemSet();
+		TruckActivity truck = new TruckActivity();
+		truck.Problems = new ProblemSet();
 		// Each row puts a different level word first and ends with one word from outside the first
 		// set of five.
-		activity0.Problems.AddData(new Problem[]{
+		truck.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "sentence", "man", "think", "say", "give", "great" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "man", "thing", "years", "say", "great", "their" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "think", "man", "say", "sentence", "great", "over" }, string.Empty),
@@ -35,9 +35,9 @@ public class IntermediateLevelFive : ILevel
 				new Problem(string.Empty, new string[]{ "great", "sentence", "man", "think", "say", "way" }, string.Empty),
 			});
 		
-		TruckActivity activity1 = new TruckActivity();
-		activity1.Problems = new ProblemSet();
-		activity1.Problems.AddData(new Problem[]{
+		TruckActivity truck2 = new TruckActivity();
+		truck2.Problems = new ProblemSet();
+		truck2.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "where", "help", "through", "much", "before", "good" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "help", "where", "through", "much", "before", "think" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "through", "where", "help", "much", "before", "great" }, string.Empty),
@@ -47,11 +47,11 @@ public class IntermediateLevelFive : ILevel
 		
 		#region WordSearch - Level1
 		
-		WordSearchActivity activity6 = new WordSearchActivity();
+		WordSearchActivity wordSearch = new WordSearchActivity();
 
 		// Words are upper case to match the grid letters; "MOST" is the one word here outside the
 		// five used by the other first-set activities.
-		WordGrid.SearchWord[] searchWords6 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("SENTENCE", false),
 			new WordGrid.SearchWord("MAN", false),
 			new WordGrid.SearchWord("THINK", false),
@@ -62,7 +62,7 @@ public class IntermediateLevelFive : ILevel
 		
 		// Ten rows of ten single-letter strings; each search word must be spelled out in these
 		// letters for the search to be finishable.
-		string[,] characters6 = new string[,]{
+		string[,] characters = new string[,]{
 			{ "W", "Y", "Z", "J", "J", "V", "U", "Z", "M", "E"},
 			{ "T", "H", "I", "N", "K", "T", "Z", "Z", "G", "T"},
 			{ "I", "T", "S", "Z", "G", "H", "W", "L", "R", "G"},
@@ -76,15 +76,15 @@ public class IntermediateLevelFive : ILevel
 		};
 		
 		// The third argument is the same scene name returned by SceneName.
-		activity6.Grid = new WordGrid(searchWords6, characters6, "underwater");
+		wordSearch.Grid = new WordGrid(searchWords, characters, "underwater");
 		
 		#endregion
 		
 		#region WordSearch - Level2
 		
-		WordSearchActivity activity8 = new WordSearchActivity();
+		WordSearchActivity wordSearch2 = new WordSearchActivity();
 
-		WordGrid.SearchWord[] searchWords8 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords2 = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("WHERE", false),
 			new WordGrid.SearchWord("HELP", false),
 			new WordGrid.SearchWord("THROUGH", false),
@@ -93,7 +93,7 @@ public class IntermediateLevelFive : ILevel
 			new WordGrid.SearchWord("OUR", false),
 		};
 		
-		string[,] characters8 = new string[,]{
+		string[,] characters2 = new string[,]{
 			{ "Z", "K", "U", "I", "Q", "O", "R", "V", "P", "U"},
 			{ "S", "B", "X", "N", "K", "N", "J", "J", "Y", "P"},
 			{ "L", "F", "E", "L", "Q", "H", "E", "L", "P", "O"},
@@ -106,35 +106,35 @@ public class IntermediateLevelFive : ILevel
 			{ "O", "G", "P", "T", "H", "R", "O", "U", "G", "H"},
 		};
 		
-		activity8.Grid = new WordGrid(searchWords8, characters8, "underwater");
+		wordSearch2.Grid = new WordGrid(searchWords2, characters2, "underwater");
 		
 		#endregion
 		
-		WordWheelActivity activity2 = new WordWheelActivity();
-		activity2.WordList = new SightWords.Words[]{
+		WordWheelActivity wordWheel = new WordWheelActivity();
+		wordWheel.WordList = new SightWords.Words[]{
 				SightWords.Words.sentence,  SightWords.Words.man,
 				SightWords.Words.think,     SightWords.Words.say, 
 				SightWords.Words.great
 		};
 		
-		WordWheelActivity activity9 = new WordWheelActivity();
-		activity9.WordList = new SightWords.Words[]{
+		WordWheelActivity wordWheel2 = new WordWheelActivity();
+		wordWheel2.WordList = new SightWords.Words[]{
 				SightWords.Words.where,   SightWords.Words.help,
 				SightWords.Words.through, SightWords.Words.much,   
 				SightWords.Words.before
 		};
 		
-		MemoryActivity activity3 = new MemoryActivity();
+		MemoryActivity memory = new MemoryActivity();
 		// Six words: the five level words plus "place", giving six entries instead of the five in
 		// the wheel and spelling lists.
-		activity3.WordList = new SightWords.Words[]{
+		memory.WordList = new SightWords.Words[]{
 				SightWords.Words.sentence,  SightWords.Words.man,
 				SightWords.Words.think,     SightWords.Words.say, 
 				SightWords.Words.great,     SightWords.Words.place
 		};
 		
-		MemoryActivity activity10 = new MemoryActivity();
-		activity10.WordList = new SightWords.Words[]{
+		MemoryActivity memory2 = new MemoryActivity();
+		memory2.WordList = new SightWords.Words[]{
 				SightWords.Words.where,   SightWords.Words.help,
 				SightWords.Words.through, SightWords.Words.much,   
 				SightWords.Words.before,  SightWords.Words.great
@@ -143,23 +143,23 @@ public class IntermediateLevelFive : ILevel
 		
 		#region BINGOACTIVITY
 		
-		BingoActivity activity7 = new BingoActivity();
+		BingoActivity bingo = new BingoActivity();
 		// Bingo draws sixteen words for level 5 and shuffles them each time this level object is
 		// built.
-		activity7.WordList = SightWords.MixUp(SightWords.GetList(5, 16));
+		bingo.WordList = SightWords.MixUp(SightWords.GetList(5, 16));
 		
 		#endregion
 		
-		SpellingActivity activity1Spell = new SpellingActivity();
-		activity1Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell = new SpellingActivity();
+		spell.WordList = new SightWords.Words[]{
 			SightWords.Words.sentence,  SightWords.Words.man,
 			SightWords.Words.think,     SightWords.Words.say, 
 			SightWords.Words.great
 		};
 		
 		
-		SpellingActivity activity2Spell = new SpellingActivity();
-		activity2Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell2 = new SpellingActivity();
+		spell2.WordList = new SightWords.Words[]{
 				SightWords.Words.where,   SightWords.Words.help,
 				SightWords.Words.through, SightWords.Words.much,   
 				SightWords.Words.before
@@ -167,17 +167,17 @@ public class IntermediateLevelFive : ILevel
 		
 		// Play order: wheel, spelling, truck, memory, search, then the same kinds for the second
 		// word set, with bingo between the second truck and second search.
-		activities[0] = activity2;
-		activities[1] = activity1Spell;
-		activities[2] = activity0;
-		activities[3] = activity3;
-		activities[4] = activity6;
-		activities[5] = activity9;
-		activities[6] = activity2Spell;
-		activities[7] = activity1;
-		activities[8] = activity7;
-		activities[9] = activity8;
-		activities[10] = activity10;
+		activities[0] = wordWheel;
+		activities[1] = spell;
+		activities[2] = truck;
+		activities[3] = memory;
+		activities[4] = wordSearch;
+		activities[5] = wordWheel2;
+		activities[6] = spell2;
+		activities[7] = truck2;
+		activities[8] = bingo;
+		activities[9] = wordSearch2;
+		activities[10] = memory2;
 	}
 	#endregion
 

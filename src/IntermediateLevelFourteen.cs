@@ -20,16 +20,17 @@ public class IntermediateLevelFourteen : ILevel
 
 
     /// <summary>
-    /// Group one (story, left, don't, few, while) serves e, a and g; spelling j and search c use
-    /// subsets of it. Group two (along, might, close, something, seemed) serves f, k, b, d and h.
+    /// Group one (story, left, don't, few, while) serves the first wheel, truck and memory; the
+    /// first spelling and search use subsets of it. Group two (along, might, close, something,
+    /// seemed) serves the second ones.
     /// </summary>
     private void InitializeActivityDataLevelFourteen()
     {
-        TruckActivity a = new TruckActivity();
-        a.Problems = new ProblemSet();
+        TruckActivity truck = new TruckActivity();
+        truck.Problems = new ProblemSet();
         // The text "don't" keeps its apostrophe here, whereas the enum member is spelled dont. The
         // sixth entry in each row comes from another set.
-        a.Problems.AddData(new Problem[] {
+        truck.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"story", "left", "don't", "few", "while", "eyes"}, string.Empty),
             new Problem(string.Empty, new string[] {"left", "story", "don't", "few", "while", "light"}, string.Empty),
             new Problem(string.Empty, new string[] {"don't", "left", "story", "few", "while", "thought"}, string.Empty),
@@ -37,9 +38,9 @@ public class IntermediateLevelFourteen : ILevel
             new Problem(string.Empty, new string[] {"while", "few", "don't", "left", "story", "under"}, string.Empty)
         });
 
-        TruckActivity b = new TruckActivity();
-        b.Problems = new ProblemSet();
-        b.Problems.AddData(new Problem[] {
+        TruckActivity truck2 = new TruckActivity();
+        truck2.Problems = new ProblemSet();
+        truck2.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"along", "might", "close", "something", "seemed", "story"}, string.Empty),
             new Problem(string.Empty, new string[] {"might", "along", "close", "something", "seemed", "left"}, string.Empty),
             new Problem(string.Empty, new string[] {"close", "might", "along", "something", "seemed", "don't"}, string.Empty),
@@ -47,9 +48,9 @@ public class IntermediateLevelFourteen : ILevel
             new Problem(string.Empty, new string[] {"seemed", "something", "close", "might", "along", "while"}, string.Empty)
         });
 
-        WordSearchActivity c = new WordSearchActivity();
+        WordSearchActivity wordSearch = new WordSearchActivity();
         // Words are uppercase to match the 10 by 10 uppercase grid cells.
-        c.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        wordSearch.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("STORY", false),
                 new WordGrid.SearchWord("LEFT", false),
                 new WordGrid.SearchWord("FEW", false),
@@ -68,8 +69,8 @@ public class IntermediateLevelFourteen : ILevel
                             { "L", "B", "J", "J", "X", "G", "V", "D", "Q", "S" },
                             { "B", "C", "A", "I", "N", "S", "T", "O", "R", "Y" }}, "underwater");
 
-        WordSearchActivity d = new WordSearchActivity();
-        d.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        WordSearchActivity wordSearch2 = new WordSearchActivity();
+        wordSearch2.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("ALONG", false),
                 new WordGrid.SearchWord("MIGHT", false),
                 new WordGrid.SearchWord("CLOSE", false),
@@ -87,50 +88,50 @@ public class IntermediateLevelFourteen : ILevel
                             { "E", "I", "J", "H", "P", "A", "L", "O", "N", "G" },
                             { "M", "T", "K", "N", "E", "Z", "A", "J", "E", "Z" }}, "underwater");
 
-        WordWheelActivity e = new WordWheelActivity();
+        WordWheelActivity wordWheel = new WordWheelActivity();
         // The members dont and while_x stand for "don't" and "while"; those names stay valid
         // identifiers even though the words are not.
-        e.WordList = new SightWords.Words[] { SightWords.Words.story, SightWords.Words.left, SightWords.Words.dont, 
+        wordWheel.WordList = new SightWords.Words[] { SightWords.Words.story, SightWords.Words.left, SightWords.Words.dont, 
                                                 SightWords.Words.few, SightWords.Words.while_x};
 
-        WordWheelActivity f = new WordWheelActivity();
-        f.WordList = new SightWords.Words[] { SightWords.Words.along, SightWords.Words.might, SightWords.Words.close,
+        WordWheelActivity wordWheel2 = new WordWheelActivity();
+        wordWheel2.WordList = new SightWords.Words[] { SightWords.Words.along, SightWords.Words.might, SightWords.Words.close,
                                                SightWords.Words.something, SightWords.Words.seemed};
 
-        MemoryActivity g = new MemoryActivity();
-        g.WordList = new SightWords.Words[] { SightWords.Words.story, SightWords.Words.left, SightWords.Words.dont, 
+        MemoryActivity memory = new MemoryActivity();
+        memory.WordList = new SightWords.Words[] { SightWords.Words.story, SightWords.Words.left, SightWords.Words.dont, 
                                                 SightWords.Words.few, SightWords.Words.while_x, SightWords.Words.thought};
 
-        MemoryActivity h = new MemoryActivity();
-        h.WordList = new SightWords.Words[] { SightWords.Words.along, SightWords.Words.might, SightWords.Words.close,
+        MemoryActivity memory2 = new MemoryActivity();
+        memory2.WordList = new SightWords.Words[] { SightWords.Words.along, SightWords.Words.might, SightWords.Words.close,
                                                SightWords.Words.something, SightWords.Words.seemed, SightWords.Words.head};
 
-        BingoActivity i = new BingoActivity();
+        BingoActivity bingo = new BingoActivity();
         // Arguments 14 and 16: 14 is the level number, and 16 matches the other levels. The MixUp
         // shuffle means the bingo order can vary per construction.
-        i.WordList = SightWords.MixUp(SightWords.GetList(14, 16));
+        bingo.WordList = SightWords.MixUp(SightWords.GetList(14, 16));
 
-        SpellingActivity j = new SpellingActivity();
-        j.WordList = new SightWords.Words[] { SightWords.Words.story, SightWords.Words.left, 
+        SpellingActivity spell = new SpellingActivity();
+        spell.WordList = new SightWords.Words[] { SightWords.Words.story, SightWords.Words.left, 
                                                 SightWords.Words.few, SightWords.Words.while_x };
 
-        SpellingActivity k = new SpellingActivity();
-        k.WordList = new SightWords.Words[] { SightWords.Words.along, SightWords.Words.might, SightWords.Words.close,
+        SpellingActivity spell2 = new SpellingActivity();
+        spell2.WordList = new SightWords.Words[] { SightWords.Words.along, SightWords.Words.might, SightWords.Words.close,
                                                SightWords.Words.something, SightWords.Words.seemed};
 
         // Slots 0 to 4 hold group one as wheel, spelling, truck, memory and search. Slots 5 to 10
         // hold group two as wheel, spelling, truck, bingo, search and memory.
-        activities[0] = e;
-        activities[1] = j;
-        activities[2] = a;
-        activities[3] = g;
-        activities[4] = c;
-        activities[5] = f;
-        activities[6] = k;
-        activities[7] = b;
-        activities[8] = i;
-        activities[9] = d;
-        activities[10] = h;
+        activities[0] = wordWheel;
+        activities[1] = spell;
+        activities[2] = truck;
+        activities[3] = memory;
+        activities[4] = wordSearch;
+        activities[5] = wordWheel2;
+        activities[6] = spell2;
+        activities[7] = truck2;
+        activities[8] = bingo;
+        activities[9] = wordSearch2;
+        activities[10] = memory2;
     }
 
 

@@ -20,9 +20,9 @@ public class IntermediateLevelNine : ILevel
 	/// </summary>
 	private void InitializeActivityDataLevelNine()
 	{
-		TruckActivity activity0 = new TruckActivity();
-		activity0.Problems = new ProblemSet();
-		activity0.Problems.AddData(new Problem[]{
+		TruckActivity truck = new TruckActivity();
+		truck.Problems = new ProblemSet();
+		truck.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "land", "different", "home", "move", "try", "such" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "different", "land", "home", "move", "try", "large" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "home", "land", "different", "try", "move", "need" }, string.Empty),
@@ -30,10 +30,10 @@ public class IntermediateLevelNine : ILevel
 				new Problem(string.Empty, new string[]{ "try", "land", "different", "home", "move", "over" }, string.Empty),
 			});
 		
-		TruckActivity activity1 = new TruckActivity();
-		activity1.Problems = new ProblemSet();
+		TruckActivity truck2 = new TruckActivity();
+		truck2.Problems = new ProblemSet();
 		// "home" closes both the first and last rows here.
-		activity1.Problems.AddData(new Problem[]{
+		truck2.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "kind", "hand", "picture", "again", "change", "home" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "hand", "kind", "picture", "again", "change", "land" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "picture", "hand", "kind", "again", "change", "move" }, string.Empty),
@@ -43,11 +43,11 @@ public class IntermediateLevelNine : ILevel
 
 		#region WordSearch - Level1
 		
-		WordSearchActivity activity6 = new WordSearchActivity();
+		WordSearchActivity wordSearch = new WordSearchActivity();
 
 		// "DIFFERENT" and "FOLLOWING" are nine letters long and must each fit within the
 		// ten-letter rows or columns.
-		WordGrid.SearchWord[] searchWords6 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("LAND", false),
 			new WordGrid.SearchWord("DIFFERENT", false),
 			new WordGrid.SearchWord("HOME", false),
@@ -56,7 +56,7 @@ public class IntermediateLevelNine : ILevel
 			new WordGrid.SearchWord("FOLLOWING", false),
 		};
 		
-		string[,] characters6 = new string[,]{
+		string[,] characters = new string[,]{
 			{ "D", "H", "Z", "F", "M", "X", "G", "C", "S", "F"},
 			{ "L", "I", "V", "E", "P", "E", "X", "F", "T", "O"},
 			{ "M", "Q", "F", "I", "X", "H", "O", "M", "E", "L"},
@@ -69,16 +69,16 @@ public class IntermediateLevelNine : ILevel
 			{ "A", "G", "H", "T", "L", "A", "N", "D", "G", "I"},
 		};
 		
-		activity6.Grid = new WordGrid(searchWords6, characters6, "underwater");
+		wordSearch.Grid = new WordGrid(searchWords, characters, "underwater");
 		
 		#endregion
 		
 		#region WordSearch - Level2
 		
-		WordSearchActivity activity8 = new WordSearchActivity();
+		WordSearchActivity wordSearch2 = new WordSearchActivity();
 		
 		// "MOVE" repeats a first-set word as the extra entry.
-		WordGrid.SearchWord[] searchWords8 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords2 = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("KIND", false),
 			new WordGrid.SearchWord("HAND", false),
 			new WordGrid.SearchWord("PICTURE", false),
@@ -87,7 +87,7 @@ public class IntermediateLevelNine : ILevel
 			new WordGrid.SearchWord("MOVE", false),
 		};
 		
-		string[,] characters8 = new string[,]{
+		string[,] characters2 = new string[,]{
 			{ "V", "C", "K", "J", "O", "J", "E", "H", "G", "U"},
 			{ "S", "Z", "H", "R", "T", "K", "C", "A", "U", "M"},
 			{ "L", "Y", "F", "Q", "G", "X", "U", "N", "D", "O"},
@@ -100,14 +100,14 @@ public class IntermediateLevelNine : ILevel
 			{ "N", "L", "C", "H", "A", "N", "G", "E", "N", "Z"},
 		};
 		
-		activity8.Grid = new WordGrid(searchWords8, characters8, "underwater");
+		wordSearch2.Grid = new WordGrid(searchWords2, characters2, "underwater");
 		
 		#endregion
 		
 		
-		WordWheelActivity activity2 = new WordWheelActivity();
+		WordWheelActivity wordWheel = new WordWheelActivity();
 		// try_x is used as the enum member name stands.
-		activity2.WordList = new SightWords.Words[] {
+		wordWheel.WordList = new SightWords.Words[] {
 				SightWords.Words.land,
 				SightWords.Words.different,
 				SightWords.Words.home,
@@ -115,8 +115,8 @@ public class IntermediateLevelNine : ILevel
 				SightWords.Words.try_x
 		};
 		
-		WordWheelActivity activity9 = new WordWheelActivity();
-		activity9.WordList = new SightWords.Words[] {
+		WordWheelActivity wordWheel2 = new WordWheelActivity();
+		wordWheel2.WordList = new SightWords.Words[] {
 				SightWords.Words.kind,	 
 				SightWords.Words.hand,
 				SightWords.Words.picture,  
@@ -124,9 +124,9 @@ public class IntermediateLevelNine : ILevel
 				SightWords.Words.change
 		};
 		
-		MemoryActivity activity3 = new MemoryActivity();
+		MemoryActivity memory = new MemoryActivity();
 		// Five level words plus "first".
-		activity3.WordList = new SightWords.Words[]{ 
+		memory.WordList = new SightWords.Words[]{ 
 				SightWords.Words.land,
 				SightWords.Words.different,
 				SightWords.Words.home,
@@ -135,9 +135,9 @@ public class IntermediateLevelNine : ILevel
 				SightWords.Words.first
 		};
 		
-		MemoryActivity activity10 = new MemoryActivity();
+		MemoryActivity memory2 = new MemoryActivity();
 		// Second-set words plus "why" from the previous level.
-		activity10.WordList = new SightWords.Words[]{
+		memory2.WordList = new SightWords.Words[]{
 				SightWords.Words.kind,
 				SightWords.Words.hand,
 				SightWords.Words.picture,  
@@ -148,14 +148,14 @@ public class IntermediateLevelNine : ILevel
 		
 		#region BINGOACTIVITY
 		
-		BingoActivity activity7 = new BingoActivity();
+		BingoActivity bingo = new BingoActivity();
 		// Sixteen words from the list for level 9, shuffled each time this level object is built.
-		activity7.WordList = SightWords.MixUp(SightWords.GetList(9, 16));
+		bingo.WordList = SightWords.MixUp(SightWords.GetList(9, 16));
 		
 		#endregion
 		
-		SpellingActivity activity1Spell = new SpellingActivity();
-		activity1Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell = new SpellingActivity();
+		spell.WordList = new SightWords.Words[]{
 				SightWords.Words.land,
 				SightWords.Words.different,
 				SightWords.Words.home,
@@ -163,8 +163,8 @@ public class IntermediateLevelNine : ILevel
 				SightWords.Words.try_x
 		};
 		
-		SpellingActivity activity2Spell = new SpellingActivity();
-		activity2Spell.WordList = new SightWords.Words[]{ 
+		SpellingActivity spell2 = new SpellingActivity();
+		spell2.WordList = new SightWords.Words[]{ 
 				SightWords.Words.kind,	 
 				SightWords.Words.hand,
 				SightWords.Words.picture,  
@@ -173,17 +173,17 @@ public class IntermediateLevelNine : ILevel
 		};
 		
 		// Same slot order as the other intermediate levels, so index meanings match across them.
-		activities[0] = activity2;
-		activities[1] = activity1Spell;
-		activities[2] = activity0;
-		activities[3] = activity3;
-		activities[4] = activity6;
-		activities[5] = activity9;
-		activities[6] = activity2Spell;
-		activities[7] = activity1;
-		activities[8] = activity7;
-		activities[9] = activity8;
-		activities[10] = activity10;
+		activities[0] = wordWheel;
+		activities[1] = spell;
+		activities[2] = truck;
+		activities[3] = memory;
+		activities[4] = wordSearch;
+		activities[5] = wordWheel2;
+		activities[6] = spell2;
+		activities[7] = truck2;
+		activities[8] = bingo;
+		activities[9] = wordSearch2;
+		activities[10] = memory2;
 	}
 	#endregion
 	

@@ -21,11 +21,11 @@ public class IntermediateLevelSeven : ILevel
 	/// </summary>
 	private void InitializeActivityDataLevelSeven()
 	{
-		TruckActivity activity0 = new TruckActivity();
-		activity0.Problems = new ProblemSet();
+		TruckActivity truck = new TruckActivity();
+		truck.Problems = new ProblemSet();
 		// Each row leads with a different first-set word and ends with one outside word; "right"
 		// closes both the first and last rows.
-		activity0.Problems.AddData(new Problem[]{
+		truck.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "also", "around", "form", "three", "small", "right" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "around", "also", "form", "three", "small", "means" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "form", "also", "around", "three", "small", "any" }, string.Empty),
@@ -33,10 +33,10 @@ public class IntermediateLevelSeven : ILevel
 				new Problem(string.Empty, new string[]{ "small", "also", "around", "form", "three", "right" }, string.Empty),
 			});
 		
-		TruckActivity activity1 = new TruckActivity();
-		activity1.Problems = new ProblemSet();
+		TruckActivity truck2 = new TruckActivity();
+		truck2.Problems = new ProblemSet();
 		// Second-set rows end with outside words such as "around", "also", "three" and "farm".
-		activity1.Problems.AddData(new Problem[]{
+		truck2.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "set", "end", "does", "another", "well", "around" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "end", "set", "does", "another", "well", "also" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "does", "set", "end", "another", "well", "three" }, string.Empty),
@@ -47,11 +47,11 @@ public class IntermediateLevelSeven : ILevel
 
 		#region WordSearch - Level1
 		
-		WordSearchActivity activity6 = new WordSearchActivity();
+		WordSearchActivity wordSearch = new WordSearchActivity();
 
 		// "RIGHT" is the extra word beside the five first-set words, in upper case to match the
 		// grid.
-		WordGrid.SearchWord[] searchWords6 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("ALSO", false),
 			new WordGrid.SearchWord("AROUND", false),
 			new WordGrid.SearchWord("FORM", false),
@@ -62,7 +62,7 @@ public class IntermediateLevelSeven : ILevel
 		
 		// Ten rows of ten letters; each search word has to be spelled out in them for the search
 		// to be finishable.
-		string[,] characters6 = new string[,]{
+		string[,] characters = new string[,]{
 			{ "S", "M", "A", "L", "L", "G", "O", "M", "E", "V"},
 			{ "Q", "B", "U", "V", "K", "Q", "W", "D", "W", "P"},
 			{ "F", "A", "B", "E", "F", "O", "R", "M", "Y", "J"},
@@ -75,16 +75,16 @@ public class IntermediateLevelSeven : ILevel
 			{ "D", "Z", "N", "M", "A", "R", "O", "U", "N", "D"}
 		};
 		
-		activity6.Grid = new WordGrid(searchWords6, characters6, "underwater");
+		wordSearch.Grid = new WordGrid(searchWords, characters, "underwater");
 		
 		#endregion
 		
 		#region WordSearch - Level2
 		
-		WordSearchActivity activity8 = new WordSearchActivity();
+		WordSearchActivity wordSearch2 = new WordSearchActivity();
 		
 		// "AROUND" carries a first-set word into the second search.
-		WordGrid.SearchWord[] searchWords8 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords2 = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("SET", false),
 			new WordGrid.SearchWord("END", false),
 			new WordGrid.SearchWord("DOES", false),
@@ -93,7 +93,7 @@ public class IntermediateLevelSeven : ILevel
 			new WordGrid.SearchWord("AROUND", false),
 		};
 		
-		string[,] characters8 = new string[,]{
+		string[,] characters2 = new string[,]{
 			{ "K", "G", "S", "V", "P", "B", "F", "V", "M", "F"},
 			{ "A", "U", "V", "H", "Q", "S", "E", "N", "D", "S"},
 			{ "D", "O", "E", "S", "G", "K", "I", "U", "M", "E"},
@@ -106,35 +106,35 @@ public class IntermediateLevelSeven : ILevel
 			{ "L", "A", "N", "O", "T", "H", "E", "R", "G", "Q"}
 		};
 		
-		activity8.Grid = new WordGrid(searchWords8, characters8, "underwater");
+		wordSearch2.Grid = new WordGrid(searchWords2, characters2, "underwater");
 		
 		#endregion
 		
-		WordWheelActivity activity2 = new WordWheelActivity();
-		activity2.WordList = new SightWords.Words[]{
+		WordWheelActivity wordWheel = new WordWheelActivity();
+		wordWheel.WordList = new SightWords.Words[]{
 			SightWords.Words.also,	 SightWords.Words.around,
 			SightWords.Words.form,	 SightWords.Words.three, 
 			SightWords.Words.small
 		};
 		
-		WordWheelActivity activity9 = new WordWheelActivity();
-		activity9.WordList = new SightWords.Words[]{
+		WordWheelActivity wordWheel2 = new WordWheelActivity();
+		wordWheel2.WordList = new SightWords.Words[]{
 				SightWords.Words.set,	 SightWords.Words.end,
 				SightWords.Words.does,   SightWords.Words.another,   
 				SightWords.Words.well
 		};
 		
-		MemoryActivity activity3 = new MemoryActivity();
+		MemoryActivity memory = new MemoryActivity();
 		// Six words: the five level words plus "right".
-		activity3.WordList = new SightWords.Words[]{
+		memory.WordList = new SightWords.Words[]{
 			SightWords.Words.also,	 SightWords.Words.around,
 			SightWords.Words.form,	 SightWords.Words.three, 
 			SightWords.Words.small,  SightWords.Words.right
 		};
 		
-		MemoryActivity activity10 = new MemoryActivity();
+		MemoryActivity memory2 = new MemoryActivity();
 		// Second-set words plus "means" from an earlier level's list, giving six entries.
-		activity10.WordList = new SightWords.Words[]{
+		memory2.WordList = new SightWords.Words[]{
 				SightWords.Words.set,
 				SightWords.Words.end,
 				SightWords.Words.does,   
@@ -145,22 +145,22 @@ public class IntermediateLevelSeven : ILevel
 		
 		#region BINGOACTIVITY
 		
-		BingoActivity activity7 = new BingoActivity();
+		BingoActivity bingo = new BingoActivity();
 		// Sixteen shuffled words from the list for level 7, reshuffled each time the level is
 		// constructed.
-		activity7.WordList = SightWords.MixUp(SightWords.GetList(7, 16));
+		bingo.WordList = SightWords.MixUp(SightWords.GetList(7, 16));
 		
 		#endregion
 		
-		SpellingActivity activity1Spell = new SpellingActivity();
-		activity1Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell = new SpellingActivity();
+		spell.WordList = new SightWords.Words[]{
 			SightWords.Words.also,	 SightWords.Words.around,
 			SightWords.Words.form,	 SightWords.Words.three, 
 			SightWords.Words.small,
 		};
 		
-		SpellingActivity activity2Spell = new SpellingActivity();
-		activity2Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell2 = new SpellingActivity();
+		spell2.WordList = new SightWords.Words[]{
 				SightWords.Words.set,	 SightWords.Words.end,
 				SightWords.Words.does,   SightWords.Words.another,   
 				SightWords.Words.well,
@@ -168,17 +168,17 @@ public class IntermediateLevelSeven : ILevel
 		
 		// Fixed play order shared with the other intermediate levels; keep it in step with them if
 		// the order changes.
-		activities[0] = activity2;
-		activities[1] = activity1Spell;
-		activities[2] = activity0;
-		activities[3] = activity3;
-		activities[4] = activity6;
-		activities[5] = activity9;
-		activities[6] = activity2Spell;
-		activities[7] = activity1;
-		activities[8] = activity7;
-		activities[9] = activity8;
-		activities[10] = activity10;
+		activities[0] = wordWheel;
+		activities[1] = spell;
+		activities[2] = truck;
+		activities[3] = memory;
+		activities[4] = wordSearch;
+		activities[5] = wordWheel2;
+		activities[6] = spell2;
+		activities[7] = truck2;
+		activities[8] = bingo;
+		activities[9] = wordSearch2;
+		activities[10] = memory2;
 	}
 	#endregion
 	

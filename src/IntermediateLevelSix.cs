@@ -22,10 +22,10 @@ public class IntermediateLevelSix : ILevel
 	/// </summary>
 	private void InitializeActivityDataLevelSix()
 	{
-		TruckActivity activity0 = new TruckActivity();
-		activity0.Problems = new ProblemSet();
+		TruckActivity truck = new TruckActivity();
+		truck.Problems = new ProblemSet();
 		// Each row leads with one level word and ends with one word not in this set of five.
-		activity0.Problems.AddData(new Problem[]{
+		truck.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "line", "right", "means", "old", "any", "think" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "right", "line", "means", "old", "any", "their" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "means", "line", "right", "old", "any", "over" }, string.Empty),
@@ -33,11 +33,11 @@ public class IntermediateLevelSix : ILevel
 				new Problem(string.Empty, new string[]{ "any", "line", "right", "means", "old", "way" }, string.Empty),
 			});
 		
-		TruckActivity activity1 = new TruckActivity();
-		activity1.Problems = new ProblemSet();
+		TruckActivity truck2 = new TruckActivity();
+		truck2.Problems = new ProblemSet();
 		// Rows lead with a second-set word; the first row also includes "through", outside both
 		// sets.
-		activity1.Problems.AddData(new Problem[]{
+		truck2.Problems.AddData(new Problem[]{
 				new Problem(string.Empty, new string[]{ "same", "tell", "through", "following", "want", "show" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "tell", "same", "following", "want", "show", "right" }, string.Empty),
 				new Problem(string.Empty, new string[]{ "following", "same", "tell", "want", "show", "means" }, string.Empty),
@@ -48,11 +48,11 @@ public class IntermediateLevelSix : ILevel
 
 		#region WordSearch - Level1
 		
-		WordSearchActivity activity6 = new WordSearchActivity();
+		WordSearchActivity wordSearch = new WordSearchActivity();
 
 		// "MUCH" is the extra word beside the five first-set words; all entries are upper case to
 		// match grid letters.
-		WordGrid.SearchWord[] searchWords6 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("LINE", false),
 			new WordGrid.SearchWord("RIGHT", false),
 			new WordGrid.SearchWord("MEANS", false),
@@ -63,7 +63,7 @@ public class IntermediateLevelSix : ILevel
 		
 		// Ten by ten grid of single letters; each listed word has to be spelled within it or the
 		// search cannot be completed.
-		string[,] characters6 = new string[,]{
+		string[,] characters = new string[,]{
 			{ "S", "Q", "N", "L", "C", "Q", "N", "B", "J", "J"},
 			{ "G", "M", "U", "W", "B", "N", "A", "T", "H", "L"},
 			{ "Y", "O", "J", "S", "L", "R", "R", "M", "N", "M"},
@@ -76,16 +76,16 @@ public class IntermediateLevelSix : ILevel
 			{ "A", "N", "Y", "I", "T", "B", "R", "C", "I", "P"},
 		};
 		
-		activity6.Grid = new WordGrid(searchWords6, characters6, "underwater");
+		wordSearch.Grid = new WordGrid(searchWords, characters, "underwater");
 		
 		#endregion
 		
 		#region WordSearch - Level2
 		
-		WordSearchActivity activity8 = new WordSearchActivity();
+		WordSearchActivity wordSearch2 = new WordSearchActivity();
 		
 		// "MEANS" repeats a first-set word as the extra entry for the second search.
-		WordGrid.SearchWord[] searchWords8 = new WordGrid.SearchWord[]{
+		WordGrid.SearchWord[] searchWords2 = new WordGrid.SearchWord[]{
 			new WordGrid.SearchWord("SAME", false),
 			new WordGrid.SearchWord("TELL", false),
 			new WordGrid.SearchWord("FOLLOWING", false),
@@ -94,7 +94,7 @@ public class IntermediateLevelSix : ILevel
 			new WordGrid.SearchWord("MEANS", false),
 		};
 		
-		string[,] characters8 = new string[,]{
+		string[,] characters2 = new string[,]{
 			{ "F", "R", "L", "P", "Y", "W", "A", "N", "T", "N"},
 			{ "T", "O", "J", "A", "Y", "T", "N", "R", "R", "M"},
 			{ "F", "K", "L", "J", "A", "I", "S", "I", "M", "L"},
@@ -107,34 +107,34 @@ public class IntermediateLevelSix : ILevel
 			{ "Z", "L", "I", "S", "A", "M", "E", "X", "I", "G"},
 		};
 		
-		activity8.Grid = new WordGrid(searchWords8, characters8, "underwater");
+		wordSearch2.Grid = new WordGrid(searchWords2, characters2, "underwater");
 		
 		#endregion
 		
-		WordWheelActivity activity2 = new WordWheelActivity();
-		activity2.WordList = new SightWords.Words[]{
+		WordWheelActivity wordWheel = new WordWheelActivity();
+		wordWheel.WordList = new SightWords.Words[]{
 			SightWords.Words.line,	 SightWords.Words.right,
 			SightWords.Words.means,  SightWords.Words.old, 
 			SightWords.Words.any,
 		};
 		
-		WordWheelActivity activity9 = new WordWheelActivity();
-		activity9.WordList = new SightWords.Words[]{
+		WordWheelActivity wordWheel2 = new WordWheelActivity();
+		wordWheel2.WordList = new SightWords.Words[]{
 				SightWords.Words.same, 	SightWords.Words.tell,
 				SightWords.Words.following, SightWords.Words.want,   
 				SightWords.Words.show,
 		};
 		
-		MemoryActivity activity3 = new MemoryActivity();
+		MemoryActivity memory = new MemoryActivity();
 		// Five level words plus long_x; the enum member name stands as given.
-		activity3.WordList = new SightWords.Words[]{
+		memory.WordList = new SightWords.Words[]{
 			SightWords.Words.line,	 SightWords.Words.right,
 			SightWords.Words.means,  SightWords.Words.old, 
 			SightWords.Words.any,    SightWords.Words.long_x
 		};
 		
-		MemoryActivity activity10 = new MemoryActivity();
-		activity10.WordList = new SightWords.Words[]{
+		MemoryActivity memory2 = new MemoryActivity();
+		memory2.WordList = new SightWords.Words[]{
 				SightWords.Words.same,  	SightWords.Words.tell,
 				SightWords.Words.following, SightWords.Words.want,   
 				SightWords.Words.show,		SightWords.Words.means
@@ -142,21 +142,21 @@ public class IntermediateLevelSix : ILevel
 		
 		#region BINGOACTIVITY
 		
-		BingoActivity activity7 = new BingoActivity();
+		BingoActivity bingo = new BingoActivity();
 		// Sixteen words from the list for level 6, shuffled on every construction of this level.
-		activity7.WordList = SightWords.MixUp(SightWords.GetList(6, 16));
+		bingo.WordList = SightWords.MixUp(SightWords.GetList(6, 16));
 		
 		#endregion
 		
-		SpellingActivity activity1Spell = new SpellingActivity();
-		activity1Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell = new SpellingActivity();
+		spell.WordList = new SightWords.Words[]{
 			SightWords.Words.line,	 SightWords.Words.right,
 			SightWords.Words.means,  SightWords.Words.old, 
 			SightWords.Words.any,
 		};
 		
-		SpellingActivity activity2Spell = new SpellingActivity();
-		activity2Spell.WordList = new SightWords.Words[]{
+		SpellingActivity spell2 = new SpellingActivity();
+		spell2.WordList = new SightWords.Words[]{
 				SightWords.Words.same, 	SightWords.Words.tell,
 				SightWords.Words.following, SightWords.Words.want,   
 				SightWords.Words.show,
@@ -164,17 +164,17 @@ public class IntermediateLevelSix : ILevel
 		
 		// Slot order sets play order; slot 8 holds bingo, between the second truck and the second
 		// search.
-		activities[0] = activity2;
-		activities[1] = activity1Spell;
-		activities[2] = activity0;
-		activities[3] = activity3;
-		activities[4] = activity6;
-		activities[5] = activity9;
-		activities[6] = activity2Spell;
-		activities[7] = activity1;
-		activities[8] = activity7;
-		activities[9] = activity8;
-		activities[10] = activity10;
+		activities[0] = wordWheel;
+		activities[1] = spell;
+		activities[2] = truck;
+		activities[3] = memory;
+		activities[4] = wordSearch;
+		activities[5] = wordWheel2;
+		activities[6] = spell2;
+		activities[7] = truck2;
+		activities[8] = bingo;
+		activities[9] = wordSearch2;
+		activities[10] = memory2;
 	}
 	#endregion
 

@@ -24,16 +24,16 @@ public class IntermediateLevelTen : ILevel
 
     /// <summary>
     /// The words come in two groups of five. The first group (off, spell, air, animals, house)
-    /// feeds wheel e, spelling j, truck a, memory g and search c. The second group (point, page,
-    /// letters, mother, answer) feeds f, k, b, d and h.
+    /// feeds the first wheel, spelling, truck, memory and search. The second group (point, page,
+    /// letters, mother, answer) feeds the second ones.
     /// </summary>
     private void InitializeActivityDataLevelTen()
     {
-        TruckActivity a = new TruckActivity();
-        a.Problems = new ProblemSet();
+        TruckActivity truck = new TruckActivity();
+        truck.Problems = new ProblemSet();
         // Each problem has five group words, with a different one placed first in each row. The
         // sixth word comes from the other group or an earlier set.
-        a.Problems.AddData(new Problem[] {
+        truck.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"off", "spell", "air", "animals", "house", "move"}, string.Empty),
             new Problem(string.Empty, new string[] {"spell", "off", "air", "animals", "house", "home"}, string.Empty),
             new Problem(string.Empty, new string[] {"air", "animals", "house", "spell", "off", "try"}, string.Empty),
@@ -41,9 +41,9 @@ public class IntermediateLevelTen : ILevel
             new Problem(string.Empty, new string[] {"house", "off", "spell", "air", "animals", "picture"}, string.Empty)
         });
 
-        TruckActivity b = new TruckActivity();
-        b.Problems = new ProblemSet();
-        b.Problems.AddData(new Problem[] {
+        TruckActivity truck2 = new TruckActivity();
+        truck2.Problems = new ProblemSet();
+        truck2.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"point", "page", "letters", "mother", "answer", "house"}, string.Empty),
             new Problem(string.Empty, new string[] {"page", "point", "letters", "mother", "answer", "animals"}, string.Empty),
             new Problem(string.Empty, new string[] {"letters", "point", "page", "mother", "answer", "spell"}, string.Empty),
@@ -51,10 +51,10 @@ public class IntermediateLevelTen : ILevel
             new Problem(string.Empty, new string[] {"answer", "point", "page", "letters", "mother", "off"}, string.Empty)
         });
 
-        WordSearchActivity c = new WordSearchActivity();
+        WordSearchActivity wordSearch = new WordSearchActivity();
         // Words are uppercase, matching the single uppercase letters in the grid. The grid is 10
         // rows by 10 columns.
-        c.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        wordSearch.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("OFF", false),
                 new WordGrid.SearchWord("SPELL", false),
                 new WordGrid.SearchWord("AIR", false),
@@ -73,8 +73,8 @@ public class IntermediateLevelTen : ILevel
                             { "U", "E", "W", "V", "C", "R", "O", "Q", "N", "E" },
                             { "R", "Q", "O", "F", "F", "A", "E", "K", "O", "S" }}, "underwater");
 
-        WordSearchActivity d = new WordSearchActivity();
-        d.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        WordSearchActivity wordSearch2 = new WordSearchActivity();
+        wordSearch2.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("POINT", false),
                 new WordGrid.SearchWord("PAGE", false),
                 new WordGrid.SearchWord("LETTERS", false),
@@ -92,49 +92,49 @@ public class IntermediateLevelTen : ILevel
                             { "C", "G", "I", "P", "C", "V", "Y", "F", "Y", "M" },
                             { "D", "E", "Y", "R", "Z", "X", "X", "G", "V", "F" }}, "underwater");
 
-        WordWheelActivity e = new WordWheelActivity();
-        e.WordList = new SightWords.Words[] { SightWords.Words.off, SightWords.Words.spell, SightWords.Words.air, 
+        WordWheelActivity wordWheel = new WordWheelActivity();
+        wordWheel.WordList = new SightWords.Words[] { SightWords.Words.off, SightWords.Words.spell, SightWords.Words.air, 
                                                 SightWords.Words.animals, SightWords.Words.house};
 
-        WordWheelActivity f = new WordWheelActivity();
-        f.WordList = new SightWords.Words[] { SightWords.Words.point, SightWords.Words.page, SightWords.Words.letters,
+        WordWheelActivity wordWheel2 = new WordWheelActivity();
+        wordWheel2.WordList = new SightWords.Words[] { SightWords.Words.point, SightWords.Words.page, SightWords.Words.letters,
                                                SightWords.Words.mother, SightWords.Words.answer};
 
-        MemoryActivity g = new MemoryActivity();
-        g.WordList = new SightWords.Words[] { SightWords.Words.off, SightWords.Words.spell, SightWords.Words.air, 
+        MemoryActivity memory = new MemoryActivity();
+        memory.WordList = new SightWords.Words[] { SightWords.Words.off, SightWords.Words.spell, SightWords.Words.air, 
                                                 SightWords.Words.animals, SightWords.Words.house, SightWords.Words.change};
 
-        MemoryActivity h = new MemoryActivity();
-        h.WordList = new SightWords.Words[] { SightWords.Words.point, SightWords.Words.page, SightWords.Words.letters,
+        MemoryActivity memory2 = new MemoryActivity();
+        memory2.WordList = new SightWords.Words[] { SightWords.Words.point, SightWords.Words.page, SightWords.Words.letters,
                                                SightWords.Words.mother, SightWords.Words.answer, SightWords.Words.again};
 
-        BingoActivity i = new BingoActivity();
+        BingoActivity bingo = new BingoActivity();
         // Arguments 10 and 16: the first matches this level's number, the second is the same in
         // every level. MixUp reorders the result, so bingo order can differ each time a level
         // object is built.
-        i.WordList = SightWords.MixUp(SightWords.GetList(10, 16));
+        bingo.WordList = SightWords.MixUp(SightWords.GetList(10, 16));
 
-        SpellingActivity j = new SpellingActivity();
-        j.WordList = new SightWords.Words[] { SightWords.Words.off, SightWords.Words.spell, SightWords.Words.air, 
+        SpellingActivity spell = new SpellingActivity();
+        spell.WordList = new SightWords.Words[] { SightWords.Words.off, SightWords.Words.spell, SightWords.Words.air, 
                                                 SightWords.Words.animals, SightWords.Words.house};
 
-        SpellingActivity k = new SpellingActivity();
-        k.WordList = new SightWords.Words[] { SightWords.Words.point, SightWords.Words.page, SightWords.Words.letters,
+        SpellingActivity spell2 = new SpellingActivity();
+        spell2.WordList = new SightWords.Words[] { SightWords.Words.point, SightWords.Words.page, SightWords.Words.letters,
                                                SightWords.Words.mother, SightWords.Words.answer};
 
         // Play order: group one as wheel, spelling, truck, memory and search (slots 0 to 4). Group
         // two follows as wheel, spelling, truck, bingo, search and memory (slots 5 to 10).
-        activities[0] = e;
-        activities[1] = j;
-        activities[2] = a;
-        activities[3] = g;
-        activities[4] = c;
-        activities[5] = f;
-        activities[6] = k;
-        activities[7] = b;
-        activities[8] = i;
-        activities[9] = d;
-        activities[10] = h;
+        activities[0] = wordWheel;
+        activities[1] = spell;
+        activities[2] = truck;
+        activities[3] = memory;
+        activities[4] = wordSearch;
+        activities[5] = wordWheel2;
+        activities[6] = spell2;
+        activities[7] = truck2;
+        activities[8] = bingo;
+        activities[9] = wordSearch2;
+        activities[10] = memory2;
     }
 
 

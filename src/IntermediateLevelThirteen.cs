@@ -20,16 +20,16 @@ public class IntermediateLevelThirteen : ILevel
 
 
     /// <summary>
-    /// Group one (trees, never, started, city, earth) feeds e, j, a, g and c. Group two (eyes,
-    /// light, thought, head, under) feeds f, k, b, d and h.
+    /// Group one (trees, never, started, city, earth) feeds the first activities. Group two (eyes,
+    /// light, thought, head, under) feeds the second ones.
     /// </summary>
     private void InitializeActivityDataLevelThirteen()
     {
-        TruckActivity a = new TruckActivity();
-        a.Problems = new ProblemSet();
+        TruckActivity truck = new TruckActivity();
+        truck.Problems = new ProblemSet();
         // Each row lists the five group words with a different one first. The sixth word is taken
         // from another set.
-        a.Problems.AddData(new Problem[] {
+        truck.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"trees", "never", "started", "city", "earth", "food"}, string.Empty),
             new Problem(string.Empty, new string[] {"never", "trees", "started", "city", "earth", "between"}, string.Empty),
             new Problem(string.Empty, new string[] {"started", "trees", "never", "city", "earth", "own"}, string.Empty),
@@ -37,9 +37,9 @@ public class IntermediateLevelThirteen : ILevel
             new Problem(string.Empty, new string[] {"earth", "trees", "never", "started", "city", "country"}, string.Empty)
         });
 
-        TruckActivity b = new TruckActivity();
-        b.Problems = new ProblemSet();
-        b.Problems.AddData(new Problem[] {
+        TruckActivity truck2 = new TruckActivity();
+        truck2.Problems = new ProblemSet();
+        truck2.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"eyes", "light", "thought", "head", "under", "trees"}, string.Empty),
             new Problem(string.Empty, new string[] {"light", "eyes", "thought", "head", "under", "never"}, string.Empty),
             new Problem(string.Empty, new string[] {"thought", "light", "eyes", "head", "under", "started"}, string.Empty),
@@ -47,9 +47,9 @@ public class IntermediateLevelThirteen : ILevel
             new Problem(string.Empty, new string[] {"under", "head", "thought", "light", "eyes", "earth"}, string.Empty)
         });
 
-        WordSearchActivity c = new WordSearchActivity();
+        WordSearchActivity wordSearch = new WordSearchActivity();
         // Uppercase words match the uppercase single-letter cells of the 10 by 10 grid.
-        c.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        wordSearch.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("TREES", false),
                 new WordGrid.SearchWord("NEVER", false),
                 new WordGrid.SearchWord("STARTED", false),
@@ -68,8 +68,8 @@ public class IntermediateLevelThirteen : ILevel
                             { "M", "U", "W", "I", "E", "A", "R", "T", "H", "D" },
                             { "D", "X", "V", "K", "H", "M", "M", "V", "Z", "L" }}, "underwater");
 
-        WordSearchActivity d = new WordSearchActivity();
-        d.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        WordSearchActivity wordSearch2 = new WordSearchActivity();
+        wordSearch2.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("EYES", false),
                 new WordGrid.SearchWord("LIGHT", false),
                 new WordGrid.SearchWord("THOUGHT", false),
@@ -87,48 +87,48 @@ public class IntermediateLevelThirteen : ILevel
                             { "K", "D", "N", "U", "N", "D", "E", "R", "P", "D" },
                             { "M", "I", "V", "S", "S", "G", "S", "E", "D", "M" }}, "underwater");
 
-        WordWheelActivity e = new WordWheelActivity();
-        e.WordList = new SightWords.Words[] { SightWords.Words.trees, SightWords.Words.never, SightWords.Words.started, 
+        WordWheelActivity wordWheel = new WordWheelActivity();
+        wordWheel.WordList = new SightWords.Words[] { SightWords.Words.trees, SightWords.Words.never, SightWords.Words.started, 
                                                 SightWords.Words.city, SightWords.Words.earth};
 
-        WordWheelActivity f = new WordWheelActivity();
-        f.WordList = new SightWords.Words[] { SightWords.Words.eyes, SightWords.Words.light, SightWords.Words.thought,
+        WordWheelActivity wordWheel2 = new WordWheelActivity();
+        wordWheel2.WordList = new SightWords.Words[] { SightWords.Words.eyes, SightWords.Words.light, SightWords.Words.thought,
                                                SightWords.Words.head, SightWords.Words.under};
 
-        MemoryActivity g = new MemoryActivity();
-        g.WordList = new SightWords.Words[] { SightWords.Words.trees, SightWords.Words.never, SightWords.Words.started, 
+        MemoryActivity memory = new MemoryActivity();
+        memory.WordList = new SightWords.Words[] { SightWords.Words.trees, SightWords.Words.never, SightWords.Words.started, 
                                                 SightWords.Words.city, SightWords.Words.earth, SightWords.Words.every};
 
-        MemoryActivity h = new MemoryActivity();
-        h.WordList = new SightWords.Words[] { SightWords.Words.eyes, SightWords.Words.light, SightWords.Words.thought,
+        MemoryActivity memory2 = new MemoryActivity();
+        memory2.WordList = new SightWords.Words[] { SightWords.Words.eyes, SightWords.Words.light, SightWords.Words.thought,
                                                SightWords.Words.head, SightWords.Words.under, SightWords.Words.earth};
 
-        BingoActivity i = new BingoActivity();
+        BingoActivity bingo = new BingoActivity();
         // Arguments 13 and 16: 13 is the level number, and 16 recurs in every level. MixUp
         // reorders the list, so the bingo sequence may change each time the level is constructed.
-        i.WordList = SightWords.MixUp(SightWords.GetList(13, 16));
+        bingo.WordList = SightWords.MixUp(SightWords.GetList(13, 16));
 
-        SpellingActivity j = new SpellingActivity();
-        j.WordList = new SightWords.Words[] { SightWords.Words.trees, SightWords.Words.never, SightWords.Words.started, 
+        SpellingActivity spell = new SpellingActivity();
+        spell.WordList = new SightWords.Words[] { SightWords.Words.trees, SightWords.Words.never, SightWords.Words.started, 
                                                 SightWords.Words.city, SightWords.Words.earth };
 
-        SpellingActivity k = new SpellingActivity();
-        k.WordList = new SightWords.Words[] { SightWords.Words.eyes, SightWords.Words.light, SightWords.Words.thought,
+        SpellingActivity spell2 = new SpellingActivity();
+        spell2.WordList = new SightWords.Words[] { SightWords.Words.eyes, SightWords.Words.light, SightWords.Words.thought,
                                                SightWords.Words.head, SightWords.Words.under};
 
         // Slots 0 to 4 hold group one as wheel, spelling, truck, memory and search. Slots 5 to 10
         // hold group two as wheel, spelling, truck, bingo, search and memory.
-        activities[0] = e;
-        activities[1] = j;
-        activities[2] = a;
-        activities[3] = g;
-        activities[4] = c;
-        activities[5] = f;
-        activities[6] = k;
-        activities[7] = b;
-        activities[8] = i;
-        activities[9] = d;
-        activities[10] = h;
+        activities[0] = wordWheel;
+        activities[1] = spell;
+        activities[2] = truck;
+        activities[3] = memory;
+        activities[4] = wordSearch;
+        activities[5] = wordWheel2;
+        activities[6] = spell2;
+        activities[7] = truck2;
+        activities[8] = bingo;
+        activities[9] = wordSearch2;
+        activities[10] = memory2;
     }
 
 

@@ -21,16 +21,16 @@ public class IntermediateLevelTwelve : ILevel
 
 
     /// <summary>
-    /// Group one (food, between, own, below, country) is used by e, j, a, g and c. Group two
-    /// (plants, last, school, father, keep) is used by f, k, b, d and h.
+    /// Group one (food, between, own, below, country) is used by the first activities. Group two
+    /// (plants, last, school, father, keep) is used by the second ones.
     /// </summary>
     private void InitializeActivityDataLevelTwelve()
     {
-        TruckActivity a = new TruckActivity();
-        a.Problems = new ProblemSet();
+        TruckActivity truck = new TruckActivity();
+        truck.Problems = new ProblemSet();
         // Each of the five rows starts with a different group word. The last word of each row
         // comes from another set.
-        a.Problems.AddData(new Problem[] {
+        truck.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"food", "between", "own", "below", "country", "world"}, string.Empty),
             new Problem(string.Empty, new string[] {"between", "food", "own", "below", "country", "high"}, string.Empty),
             new Problem(string.Empty, new string[] {"own", "food", "between", "below", "country", "every"}, string.Empty),
@@ -38,9 +38,9 @@ public class IntermediateLevelTwelve : ILevel
             new Problem(string.Empty, new string[] {"country", "food", "between", "own", "below", "add"}, string.Empty)
         });
 
-        TruckActivity b = new TruckActivity();
-        b.Problems = new ProblemSet();
-        b.Problems.AddData(new Problem[] {
+        TruckActivity truck2 = new TruckActivity();
+        truck2.Problems = new ProblemSet();
+        truck2.Problems.AddData(new Problem[] {
             new Problem(string.Empty, new string[] {"plants", "last", "school", "father", "keep", "food"}, string.Empty),
             new Problem(string.Empty, new string[] {"last", "plants", "school", "father", "keep", "between"}, string.Empty),
             new Problem(string.Empty, new string[] {"school", "plants", "last", "father", "keep", "own"}, string.Empty),
@@ -48,9 +48,9 @@ public class IntermediateLevelTwelve : ILevel
             new Problem(string.Empty, new string[] {"keep", "plants", "last", "school", "father", "country"}, string.Empty)
         });
 
-        WordSearchActivity c = new WordSearchActivity();
+        WordSearchActivity wordSearch = new WordSearchActivity();
         // Words are written in uppercase to match the uppercase letters in the 10 by 10 grid.
-        c.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        wordSearch.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("FOOD", false),
                 new WordGrid.SearchWord("BETWEEN", false),
                 new WordGrid.SearchWord("OWN", false),
@@ -69,8 +69,8 @@ public class IntermediateLevelTwelve : ILevel
                             { "F", "B", "K", "E", "L", "Q", "Q", "G", "O", "Y" },
                             { "R", "P", "K", "Z", "R", "E", "V", "E", "R", "Y" }}, "underwater");
 
-        WordSearchActivity d = new WordSearchActivity();
-        d.Grid = new WordGrid(new WordGrid.SearchWord[] {
+        WordSearchActivity wordSearch2 = new WordSearchActivity();
+        wordSearch2.Grid = new WordGrid(new WordGrid.SearchWord[] {
                 new WordGrid.SearchWord("PLANTS", false),
                 new WordGrid.SearchWord("LAST", false),
                 new WordGrid.SearchWord("SCHOOL", false),
@@ -88,49 +88,49 @@ public class IntermediateLevelTwelve : ILevel
                             { "B", "F", "L", "Q", "T", "A", "I", "D", "I", "S" },
                             { "C", "K", "J", "D", "Y", "K", "C", "P", "W", "V" }}, "underwater");
 
-        WordWheelActivity e = new WordWheelActivity();
-        e.WordList = new SightWords.Words[] { SightWords.Words.food, SightWords.Words.between, SightWords.Words.own, 
+        WordWheelActivity wordWheel = new WordWheelActivity();
+        wordWheel.WordList = new SightWords.Words[] { SightWords.Words.food, SightWords.Words.between, SightWords.Words.own, 
                                                 SightWords.Words.below, SightWords.Words.country};
 
-        WordWheelActivity f = new WordWheelActivity();
-        f.WordList = new SightWords.Words[] { SightWords.Words.plants, SightWords.Words.last, SightWords.Words.school,
+        WordWheelActivity wordWheel2 = new WordWheelActivity();
+        wordWheel2.WordList = new SightWords.Words[] { SightWords.Words.plants, SightWords.Words.last, SightWords.Words.school,
                                                SightWords.Words.father, SightWords.Words.keep};
 
-        MemoryActivity g = new MemoryActivity();
-        g.WordList = new SightWords.Words[] { SightWords.Words.food, SightWords.Words.between, SightWords.Words.own, 
+        MemoryActivity memory = new MemoryActivity();
+        memory.WordList = new SightWords.Words[] { SightWords.Words.food, SightWords.Words.between, SightWords.Words.own, 
                                                 SightWords.Words.below, SightWords.Words.country, SightWords.Words.near};
 
-        MemoryActivity h = new MemoryActivity();
-        h.WordList = new SightWords.Words[] { SightWords.Words.plants, SightWords.Words.last, SightWords.Words.school,
+        MemoryActivity memory2 = new MemoryActivity();
+        memory2.WordList = new SightWords.Words[] { SightWords.Words.plants, SightWords.Words.last, SightWords.Words.school,
                                                SightWords.Words.father, SightWords.Words.keep, SightWords.Words.country};
 
-        BingoActivity i = new BingoActivity();
+        BingoActivity bingo = new BingoActivity();
         // Arguments 12 and 16: the first follows the level number, and 16 is the same across
         // levels. MixUp changes the order, so bingo words may appear in a different sequence per
         // construction.
-        i.WordList = SightWords.MixUp(SightWords.GetList(12, 16));
+        bingo.WordList = SightWords.MixUp(SightWords.GetList(12, 16));
 
-        SpellingActivity j = new SpellingActivity();
-        j.WordList = new SightWords.Words[] { SightWords.Words.food, SightWords.Words.between, SightWords.Words.own, 
+        SpellingActivity spell = new SpellingActivity();
+        spell.WordList = new SightWords.Words[] { SightWords.Words.food, SightWords.Words.between, SightWords.Words.own, 
                                                 SightWords.Words.below, SightWords.Words.country };
 
-        SpellingActivity k = new SpellingActivity();
-        k.WordList = new SightWords.Words[] { SightWords.Words.plants, SightWords.Words.last, SightWords.Words.school,
+        SpellingActivity spell2 = new SpellingActivity();
+        spell2.WordList = new SightWords.Words[] { SightWords.Words.plants, SightWords.Words.last, SightWords.Words.school,
                                                SightWords.Words.father, SightWords.Words.keep};
 
         // Group one runs as wheel, spelling, truck, memory and search in slots 0 to 4. Group two
         // runs as wheel, spelling, truck, bingo, search and memory in slots 5 to 10.
-        activities[0] = e;
-        activities[1] = j;
-        activities[2] = a;
-        activities[3] = g;
-        activities[4] = c;
-        activities[5] = f;
-        activities[6] = k;
-        activities[7] = b;
-        activities[8] = i;
-        activities[9] = d;
-        activities[10] = h;
+        activities[0] = wordWheel;
+        activities[1] = spell;
+        activities[2] = truck;
+        activities[3] = memory;
+        activities[4] = wordSearch;
+        activities[5] = wordWheel2;
+        activities[6] = spell2;
+        activities[7] = truck2;
+        activities[8] = bingo;
+        activities[9] = wordSearch2;
+        activities[10] = memory2;
     }
 
 
