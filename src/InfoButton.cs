@@ -15,8 +15,6 @@ public class InfoButton : MonoBehaviour
 	
 	void Start()
 	{
-		Color color = buttonColor;
-		color.a = 0;
 		button.gameObject.SetActive(false);
 		GetComponent<DynamicText>().color.a = 0;
 	}
@@ -25,7 +23,6 @@ public class InfoButton : MonoBehaviour
 	{
 		DynamicText text = GetComponent<DynamicText>();
 		float elapsed = 0;
-		SpriteRenderer sr = button;
 		Color matColor = buttonColor;
 		
 		while (elapsed < duration)
@@ -34,14 +31,14 @@ public class InfoButton : MonoBehaviour
 			// Alpha follows elapsed over duration: with a duration of 0.5 and 0.25 elapsed, alpha
 			// is 0.5. With a duration of 0, the loop never runs.
 			matColor.a = Mathf.Lerp(1.0f, 0, elapsed/duration);
-			sr.material.color = matColor;
+			button.material.color = matColor;
 			text.color.a = Mathf.Lerp(1.0f, 0, elapsed/duration);
 			elapsed+= Time.deltaTime;
 			yield return null;
 		}
 		// The loop stops before t reaches 1, so full transparency is set explicitly.
 		matColor.a = 0;
-		sr.material.color = matColor;
+		button.material.color = matColor;
 		text.color.a = 0;
 		// Taps are blocked only after the fade has finished.
 		GetComponent<BoxCollider2D>().enabled = false;

@@ -39,8 +39,7 @@ public class Title : MonoBehaviour {
 		for(int row = 0; row < 3; row++){
 			for(int col = 0; col < 5; col++){
 				levelButtons[i - 1] = new Rect(topLeft);
-				Vector3 pos = new Vector3();
-				pos = Camera.main.ScreenToWorldPoint(topLeft.center);
+				Vector3 pos = Camera.main.ScreenToWorldPoint(topLeft.center);
 				pos.z = 0;
 				// i is 1 based for the label, so i - 1 is the level index.
 				if(i - 1 <= level){
@@ -80,9 +79,6 @@ public class Title : MonoBehaviour {
 	/// gives (1024 - 470) / 6 = 92.3, xStart 115.4, gap 76.2.
 	/// </summary>
 	private void CalculatePositions(){
-		float aspect = (float)Screen.width / (float)Screen.height;
-		float width = Screen.width;
-		float height = Screen.height;
 		paddingX = Screen.width - (5 * buttonSize.x); // 5 across
 		paddingX = paddingX / 6f; // six side "open field"
 		// Leftover height is divided by six even though only three rows are laid out.
