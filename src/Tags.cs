@@ -41,11 +41,11 @@ public class Tags: MonoBehaviour {
 	public const string disabled = "disabledButton";
 
 	/// <summary>
-	/// Answer text sizes matching the 0.8 and 0.7 used in VehicleItem.AnswerText for short and
-	/// longer words.
+	/// Answer text sizes that VehicleItem.AnswerText gives words of two letters and of three or
+	/// more.
 	/// </summary>
-	public const float twoDigitCarSize = .8f;
-	public const float threeDigitCarSize = .7f;
+	public const float twoLetterCarSize = .8f;
+	public const float threeLetterCarSize = .7f;
 	public const string mainMenu = "MainMenu";
 	
 }

@@ -70,9 +70,9 @@ public class VehicleItem : MonoBehaviour {
 			// Words longer than two letters get the smaller size; callers may then override it
 			// through AnswerTxtSize.
 			if(value.Length > 2){
-				answer.size = .7f;
+				answer.size = Tags.threeLetterCarSize;
 			} else {
-				answer.size = .8f;
+				answer.size = Tags.twoLetterCarSize;
 			}
 		}
 	}
