@@ -104,12 +104,10 @@ public class GameControl : MonoBehaviour {
     }
     
     /// <summary>
-    /// A level's words count as done only when the whole level is solved; count is tallied but not
-    /// returned.
+    /// A level's words count as done only when the whole level is solved.
     /// </summary>
     public int NumWordsCompleted() {
         int counter = 0;
-        int count = 0;
         for (int i = 0; i < 15; i++)
         {
             bool isSolved = IsLevelSolved(i);
@@ -118,7 +116,6 @@ public class GameControl : MonoBehaviour {
                 if(isSolved) {
                     counter++;
                 }
-                count++;
             }
         }
         return counter;
