@@ -41,8 +41,8 @@ public class Tags: MonoBehaviour {
 	public const string disabled = "disabledButton";
 
 	/// <summary>
-	/// Answer text sizes that VehicleItem.AnswerText gives words of two letters and of three or
-	/// more.
+	/// Answer text sizes that VehicleItem.AnswerText gives words of up to two letters and of three
+	/// or more.
 	/// </summary>
 	public const float twoLetterCarSize = .8f;
 	public const float threeLetterCarSize = .7f;
